@@ -57,6 +57,10 @@ namespace System.ServiceProcess
             {
                 throw new InvalidOperationException("Cannot start service " + ServiceName + ": it is disabled.");
             }
+            if (Status == ServiceControllerStatus.Running)
+            {
+                throw new InvalidOperationException("Service " + ServiceName + " is already running.");
+            }
             Status = ServiceControllerStatus.Running;
         }
 
