@@ -78,8 +78,9 @@ namespace Strartup_Add.Tests
             using (FormUI form = Host.Form())
             {
                 DataGridView grid = Host.Get<DataGridView>(form, "dgvStartup");
+                int values = Host.Run.ValueCount;
                 Assert.Equal(new[] { "名称与路径不能为 NULL" }, Host.Answer(() => Host.Click(form, "AddMenuD_Click"), Host.Choose(file), Host.Name(" ")));
-                Assert.Equal(-1, Host.Row(grid, 0, ""));
+                Assert.Equal(values, Host.Run.ValueCount);
                 Host.Answer(() => Host.Click(form, "AddMenu_Click"), Host.Choose(file), Host.Name("Added"));
                 Assert.Equal("\"" + file + "\"", Host.Run.GetValue("Added"));
                 Assert.Equal("added.exe", grid.Rows[Host.Row(grid, 0, "Added")].Cells[2].Value);
