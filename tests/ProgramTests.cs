@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,8 +36,7 @@ namespace Strartup_Add.Tests
             List<ServiceClass> list = new List<ServiceClass> {
                 new ServiceClass { ServiceName = "a", CurrentState = "正在运行" }, new ServiceClass() };
             DataTable table = list.ToDataTable();
-            Assert.Equal(new[] { "DisplayName", "ServiceName", "CurrentState" }, new[] { table.Columns[0].ColumnName, table.Columns[1].ColumnName, table.Columns[2].ColumnName });
-            Assert.Equal(3, table.Columns.Count);
+            Assert.Equal(new[] { "DisplayName", "ServiceName", "CurrentState" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("正在运行", table.Rows[0]["CurrentState"]);
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,11 +11,11 @@ namespace Strartup_Add.Tests
             return (string)grid.Rows[Host.Row(grid, 1, name)].Cells[2].Value;
         }
 
-        static string[] Act(FormUI form, string name, string handler)
+        static List<string> Act(FormUI form, string name, string handler)
         {
             DataGridView grid = Host.Get<DataGridView>(form, "dgvService");
             Host.RightClick(grid, Host.Row(grid, 1, name));
-            return Host.Answer(() => Host.Click(form, handler)).ToArray();
+            return Host.Answer(() => Host.Click(form, handler));
         }
 
         [Fact]
