@@ -120,11 +120,17 @@ namespace Strartup_Add
                 // The regex takes the first run that starts with a non-quote character and
                 // contains no later quote. A quoted path like "C:\a b\x.exe" -arg yields C:\a
                 // b\x.exe. An unquoted path with arguments keeps the arguments.
-                FileInfo file = new FileInfo(Convert.ToString(Regex.Match(path, "([^\"].[^\"]*)")));
-                startup.FileName = file.Name;
-                // FileInfo.Length throws if the file does not exist, and that exception is not
-                // caught here.
-                startup.FileSize = Convert.ToString(file.Length + " 字节");
+                try
+                {
+                    FileInfo file = new FileInfo(Convert.ToString(Regex.Match(path, "([^\"].[^\"]*)")));
+                    startup.FileName = file.Name;
+                    startup.FileSize = Convert.ToString(file.Length + " 字节");
+                }
+                catch
+                {
+                    // A command that names no existing file, such as a deleted file or an unquoted
+                    // path with arguments, is listed with its size left empty.
+                }
                 list.Add(startup);
             }
             // The list is converted to a DataTable so the grid can sort by column header.

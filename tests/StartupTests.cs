@@ -9,6 +9,7 @@ namespace Strartup_Add.Tests
         [Fact]
         public void ListsRunValuesSortedByName()
         {
+            Host.Run.SetValue("Args", Path.Combine(Host.Dir, "z.exe") + " -min");
             using (FormUI form = Host.Form())
             {
                 DataGridView grid = Host.Get<DataGridView>(form, "dgvStartup");
@@ -18,6 +19,7 @@ namespace Strartup_Add.Tests
                 Assert.Equal("\"" + Path.Combine(Host.Dir, "my apps/a.exe") + "\" -min", cells[1].Value);
                 Assert.Equal("a.exe", cells[2].Value);
                 Assert.Equal("5 字节", cells[3].Value);
+                Assert.Equal(System.DBNull.Value, grid.Rows[Host.Row(grid, 0, "Args")].Cells[3].Value);
             }
         }
 
