@@ -149,9 +149,10 @@ namespace Strartup_Add
             OpenFile.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             OpenFile.Multiselect = false;
             OpenFile.Filter = "执行文件|*.exe|批处理文件|*.bat";
+            // Cleared first, so a cancelled dialog leaves FileName empty and nothing is written,
+            // even after an earlier selection.
+            OpenFile.FileName = "";
             OpenFile.ShowDialog();
-            // A cancelled dialog leaves FileName empty, so nothing is written. A later cancel
-            // would reuse the previous selection.
             if (OpenFile.FileName == "")
             { return; }
             if (isx64)

@@ -70,6 +70,9 @@ namespace Strartup_Add.Tests
                 Host.Answer(() => Host.Click(form, "ModifyMenu_Click"), Host.Choose(chosen));
                 Assert.Equal("\"" + chosen + "\"", Host.Run.GetValue("Change"));
                 Assert.Equal("2 字节", grid.Rows[Host.Row(grid, 0, "Change")].Cells[3].Value);
+                Host.RightClick(grid, Host.Row(grid, 0, "Zeta"));
+                Host.Answer(() => Host.Click(form, "ModifyMenu_Click"), Host.Cancel);
+                Assert.Equal(Path.Combine(Host.Dir, "z.exe"), Host.Run.GetValue("Zeta"));
             }
         }
 
