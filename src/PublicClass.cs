@@ -15,13 +15,13 @@ namespace Strartup_Add
         {
             DataTable dt = new DataTable();
             List<PropertyInfo> pList = new List<PropertyInfo>();
-            Array.ForEach<PropertyInfo>(typeof(T).GetProperties(), p => { pList.Add(p); dt.Columns.Add(p.Name, p.PropertyType); });
+            Array.ForEach<PropertyInfo>(typeof(T).GetProperties(), p => { pList.Add(p); dt.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType); });
             foreach (var item in list)
             {
                 DataRow row = dt.NewRow();
-                // A null property value is stored as-is. Nullable property types would be rejected
-                // as DataTable column types.
-                pList.ForEach(p => row[p.Name] = p.GetValue(item, null));
+                // A nullable property gets a column of its underlying type, and a null value is
+                // stored as DBNull.
+                pList.ForEach(p => row[p.Name] = p.GetValue(item, null) ?? DBNull.Value);
                 dt.Rows.Add(row);
             }
             return dt;

@@ -39,6 +39,8 @@ namespace Strartup_Add.Tests
             Assert.Equal(new[] { "DisplayName", "ServiceName", "CurrentState" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal("正在运行", table.Rows[0]["CurrentState"]);
+            DataTable nullable = new[] { new { Size = (int?)1 }, new { Size = (int?)null } }.ToList().ToDataTable();
+            Assert.Equal(new object[] { 1, System.DBNull.Value }, nullable.Rows.Cast<DataRow>().Select(r => r["Size"]));
         }
     }
 }
