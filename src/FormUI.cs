@@ -28,6 +28,11 @@ namespace Strartup_Add
         /// missing file simply does nothing.
         /// </summary>
         static string mmcpath = @"C:\Windows\System32\zh-CN\services.msc";
+        /// <summary>
+        /// The longest a service menu waits for the service to reach its new state, so that one
+        /// that stops at once after starting, or hangs stopping, doesn't freeze the window.
+        /// </summary>
+        static TimeSpan waittime = TimeSpan.FromSeconds(30);
         #endregion
         #region 初始化
         public FormUI()
@@ -312,14 +317,15 @@ namespace Strartup_Add
                         try
                         {
                             ctrl.Stop();
+                            // Blocks the UI thread until the service reports Stopped, for at most
+                            // waittime; a service that hangs stopping is reported as not stopped.
+                            ctrl.WaitForStatus(ServiceControllerStatus.Stopped, waittime);
                         }
                         catch
                         {
                             MessageBox.Show("无法停止运行，该服务不支持。", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
                         }
-                        // Blocks the UI thread with no timeout until the service reports Stopped.
-                        ctrl.WaitForStatus(ServiceControllerStatus.Stopped);
                         MessageBox.Show(sername + "\t服务已停止运行", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         GetService();
                         dgvService.ClearSelection();
@@ -340,6 +346,9 @@ namespace Strartup_Add
                         try
                         {
                             ctrl.Start();
+                            // A service that stops at once never reports Running, and is reported
+                            // as not run after waittime.
+                            ctrl.WaitForStatus(ServiceControllerStatus.Running, waittime);
                         }
                         catch
                         {
@@ -352,7 +361,6 @@ namespace Strartup_Add
                             }
                             break;
                         }
-                        ctrl.WaitForStatus(ServiceControllerStatus.Running);
                         MessageBox.Show(sername + "\t服务正在运行", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         GetService();
                         dgvService.ClearSelection();
@@ -375,6 +383,7 @@ namespace Strartup_Add
                         try
                         {
                             ctrl.Start();
+                            ctrl.WaitForStatus(ServiceControllerStatus.Running, waittime);
                         }
                         catch
                         {
@@ -385,7 +394,6 @@ namespace Strartup_Add
                             }
                             break;
                         }
-                        ctrl.WaitForStatus(ServiceControllerStatus.Running);
                         GetService();
                         dgvService.ClearSelection();
                         dgvService.FirstDisplayedScrollingRowIndex = dgvService.Rows[rowindex].Index;
@@ -397,12 +405,28 @@ namespace Strartup_Add
                 {
                     if (ctrl.Status.ToString() == "Running")
                     {
-                        // Unlike the start path, Stop here has no try, so a service that refuses
-                        // stopping throws out of the handler.
-                        ctrl.Stop();
-                        ctrl.WaitForStatus(ServiceControllerStatus.Stopped);
-                        ctrl.Start();
-                        ctrl.WaitForStatus(ServiceControllerStatus.Running);
+                        // A service that refuses stopping, or fails to start again, is reported
+                        // as on the stop and run menus.
+                        try
+                        {
+                            ctrl.Stop();
+                            ctrl.WaitForStatus(ServiceControllerStatus.Stopped, waittime);
+                        }
+                        catch
+                        {
+                            MessageBox.Show("无法停止运行，该服务不支持。", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        }
+                        try
+                        {
+                            ctrl.Start();
+                            ctrl.WaitForStatus(ServiceControllerStatus.Running, waittime);
+                        }
+                        catch
+                        {
+                            MessageBox.Show("服务已被禁止无法运行。", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        }
                         MessageBox.Show(sername + "\t服务已重新运行", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         GetService();
                         dgvService.ClearSelection();

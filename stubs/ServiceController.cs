@@ -1,8 +1,10 @@
 // Stand-in for the Windows Service Control Manager, built in place of System.ServiceProcess
 // off Windows, where Mono's ServiceController throws NotImplementedException.
 // The services come from the text file that the SERVICES_FILE environment variable names, one a
-// line: service name, display name, Running or Stopped, and optionally disabled or nostop,
+// line: service name, display name, Running or Stopped, and optionally disabled, nostop or stuck,
 // separated by commas. The file is read once; Start and Stop change the state for the process.
+// A stuck service takes Start and Stop but stays as it is, as one that stops at once after
+// starting or hangs stopping.
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
@@ -20,6 +22,7 @@ namespace System.ServiceProcess
         static ServiceController[] services;
         bool disabled;
         bool nostop;
+        bool stuck;
 
         public string ServiceName { get; private set; }
         public string DisplayName { get; private set; }
@@ -44,6 +47,7 @@ namespace System.ServiceProcess
                     string flag = fields.Length > 3 ? fields[3].Trim() : "";
                     ctrl.disabled = flag == "disabled";
                     ctrl.nostop = flag == "nostop";
+                    ctrl.stuck = flag == "stuck";
                     list.Add(ctrl);
                 }
                 services = list.ToArray();
@@ -61,7 +65,10 @@ namespace System.ServiceProcess
             {
                 throw new InvalidOperationException("Service " + ServiceName + " is already running.");
             }
-            Status = ServiceControllerStatus.Running;
+            if (!stuck)
+            {
+                Status = ServiceControllerStatus.Running;
+            }
         }
 
         public void Stop()
@@ -70,13 +77,21 @@ namespace System.ServiceProcess
             {
                 throw new InvalidOperationException("Cannot stop service " + ServiceName + ": it does not accept stop.");
             }
-            Status = ServiceControllerStatus.Stopped;
+            if (!stuck)
+            {
+                Status = ServiceControllerStatus.Stopped;
+            }
         }
 
-        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
+            DateTime end = DateTime.Now + timeout;
             while (Status != desiredStatus)
             {
+                if (DateTime.Now >= end)
+                {
+                    throw new TimeoutException("Service " + ServiceName + " did not reach " + desiredStatus + " in time.");
+                }
                 Thread.Sleep(250);
             }
         }

@@ -27,7 +27,8 @@ namespace Strartup_Add.Tests
             string services = Path.Combine(Dir, "services.txt");
             File.WriteAllLines(services, new[] {
                 "Svc6,Disabled,Stopped,disabled", "Svc1,Stop Me,Running", "Svc2,Run Me,Stopped",
-                "Svc3,Restart Running,Running", "Svc4,Restart Stopped,Stopped", "Svc5,No Stop,Running,nostop" });
+                "Svc3,Restart Running,Running", "Svc4,Restart Stopped,Stopped", "Svc5,No Stop,Running,nostop",
+                "Svc7,Stuck Stopped,Stopped,stuck", "Svc8,Stuck Running,Running,stuck" });
             Environment.SetEnvironmentVariable("SERVICES_FILE", services);
             Run.SetValue("Zeta", NewFile("z.exe", 3));
             Run.SetValue("Alpha", "\"" + NewFile("my apps/a.exe", 5) + "\" -min");

@@ -41,6 +41,7 @@ namespace Strartup_Add.Tests
                 Assert.Equal("已停止", State(grid, "Svc1"));
                 Assert.Equal(new[] { "无法停止运行，该服务不支持。" }, Act(form, "Svc5", "StopMenu_Click"));
                 Assert.Equal("正在运行", State(grid, "Svc5"));
+                Assert.Equal(new[] { "无法停止运行，该服务不支持。" }, Act(form, "Svc8", "StopMenu_Click"));
             }
         }
 
@@ -54,6 +55,7 @@ namespace Strartup_Add.Tests
                 Assert.Equal("正在运行", State(grid, "Svc2"));
                 Assert.Equal(new[] { "服务已被禁止无法运行。" }, Act(form, "Svc6", "RunMenu_Click"));
                 Assert.Equal("已停止", State(grid, "Svc6"));
+                Assert.Equal(new[] { "服务已被禁止无法运行。" }, Act(form, "Svc7", "RunMenu_Click"));
             }
         }
 
@@ -67,6 +69,8 @@ namespace Strartup_Add.Tests
                 Assert.Equal("正在运行", State(grid, "Svc3"));
                 Assert.Empty(Act(form, "Svc4", "RebootMenu_Click"));
                 Assert.Equal("正在运行", State(grid, "Svc4"));
+                Assert.Equal(new[] { "无法停止运行，该服务不支持。" }, Act(form, "Svc5", "RebootMenu_Click"));
+                Assert.Equal("正在运行", State(grid, "Svc5"));
             }
         }
 
