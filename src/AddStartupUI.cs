@@ -49,11 +49,17 @@ namespace Strartup_Add
             {
                 // SetValue overwrites any value with the same name, so each name keeps one startup
                 // entry.
-                Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Run", true).SetValue(name, path);
+                using (Microsoft.Win32.RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                {
+                    reg.SetValue(name, path);
+                }
                 this.Close();
                 return;
             }
-            Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true).SetValue(name, path);
+            using (Microsoft.Win32.RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+            {
+                reg.SetValue(name, path);
+            }
             this.Close();
         }
 

@@ -138,6 +138,7 @@ namespace Strartup_Add
                 }
                 list.Add(startup);
             }
+            reg.Close();
             // The list is converted to a DataTable so the grid can sort by column header.
             dgvStartup.DataSource = list.ToDataTable();
         }
@@ -166,7 +167,10 @@ namespace Strartup_Add
                 {
                     // Wraps the chosen file in quotes, e.g. C:\x.exe becomes "C:\x.exe". Any
                     // arguments the old value had are dropped.
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Run", true).SetValue(keyname, "\"\"".Insert(1, OpenFile.FileName));
+                    using (RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Run", true))
+                    {
+                        reg.SetValue(keyname, "\"\"".Insert(1, OpenFile.FileName));
+                    }
                 }
                 catch
                 {
@@ -178,7 +182,10 @@ namespace Strartup_Add
             {
                 try
                 {
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true).SetValue(keyname, "\"\"".Insert(1, OpenFile.FileName));
+                    using (RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true))
+                    {
+                        reg.SetValue(keyname, "\"\"".Insert(1, OpenFile.FileName));
+                    }
                 }
                 catch
                 {
@@ -228,7 +235,10 @@ namespace Strartup_Add
                 {
                     // Throws, and reports access denied, when keyname is not present. Every
                     // failure shows the same message.
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Run", true).DeleteValue(keyname);
+                    using (RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Run", true))
+                    {
+                        reg.DeleteValue(keyname);
+                    }
                 }
                 catch
                 {
@@ -240,7 +250,10 @@ namespace Strartup_Add
             {
                 try
                 {
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true).DeleteValue(keyname);
+                    using (RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true))
+                    {
+                        reg.DeleteValue(keyname);
+                    }
                 }
                 catch
                 {
