@@ -127,9 +127,9 @@ namespace Strartup_Add
                 // b\x.exe. An unquoted path with arguments keeps the arguments.
                 try
                 {
-                    FileInfo file = new FileInfo(Convert.ToString(Regex.Match(path, "([^\"].[^\"]*)")));
+                    FileInfo file = new FileInfo(Regex.Match(path, "([^\"].[^\"]*)").Value);
                     startup.FileName = file.Name;
-                    startup.FileSize = Convert.ToString(file.Length + " 字节");
+                    startup.FileSize = file.Length + " 字节";
                 }
                 catch
                 {
