@@ -35,7 +35,7 @@ namespace Strartup_Add
             this.StartupMainMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.CopyMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ModifyMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+            this.StartupMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.AddMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.DelMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.StartupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -54,7 +54,7 @@ namespace Strartup_Add
             this.StopMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.RunMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.RebootMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStrip2 = new System.Windows.Forms.ToolStripSeparator();
+            this.ServiceMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.OpenService = new System.Windows.Forms.ToolStripMenuItem();
             this.StartupMainMenu.SuspendLayout();
             this.StartupMenu.SuspendLayout();
@@ -70,10 +70,10 @@ namespace Strartup_Add
             this.StartupMainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.CopyMenu,
             this.ModifyMenu,
-            this.toolStripMenuItem3,
+            this.StartupMenuSeparator,
             this.AddMenu,
             this.DelMenu});
-            this.StartupMainMenu.Name = "contextMenuStrip1";
+            this.StartupMainMenu.Name = "StartupMainMenu";
             this.StartupMainMenu.Size = new System.Drawing.Size(152, 98);
             // 
             // CopyMenu
@@ -90,10 +90,10 @@ namespace Strartup_Add
             this.ModifyMenu.Text = "修改路径";
             this.ModifyMenu.Click += new System.EventHandler(this.ModifyMenu_Click);
             // 
-            // toolStripMenuItem3
+            // StartupMenuSeparator
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(148, 6);
+            this.StartupMenuSeparator.Name = "StartupMenuSeparator";
+            this.StartupMenuSeparator.Size = new System.Drawing.Size(148, 6);
             // 
             // AddMenu
             // 
@@ -115,7 +115,7 @@ namespace Strartup_Add
             this.StartupMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.StartupMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.AddMenuD});
-            this.StartupMenu.Name = "contextMenuStrip2";
+            this.StartupMenu.Name = "StartupMenu";
             this.StartupMenu.Size = new System.Drawing.Size(152, 26);
             // 
             // AddMenuD
@@ -256,7 +256,7 @@ namespace Strartup_Add
             this.StopMenu,
             this.RunMenu,
             this.RebootMenu,
-            this.toolStrip2,
+            this.ServiceMenuSeparator,
             this.OpenService});
             this.ServiceMainMenu.Name = "ServiceMainMenu";
             this.ServiceMainMenu.Size = new System.Drawing.Size(137, 98);
@@ -282,10 +282,10 @@ namespace Strartup_Add
             this.RebootMenu.Text = "重新运行";
             this.RebootMenu.Click += new System.EventHandler(this.RebootMenu_Click);
             // 
-            // toolStrip2
+            // ServiceMenuSeparator
             // 
-            this.toolStrip2.Name = "toolStrip2";
-            this.toolStrip2.Size = new System.Drawing.Size(133, 6);
+            this.ServiceMenuSeparator.Name = "ServiceMenuSeparator";
+            this.ServiceMenuSeparator.Size = new System.Drawing.Size(133, 6);
             // 
             // OpenService
             // 
@@ -337,10 +337,10 @@ namespace Strartup_Add
         private System.Windows.Forms.DataGridViewTextBoxColumn CurrentState;
         private System.Windows.Forms.ContextMenuStrip ServiceMainMenu;
         private System.Windows.Forms.ToolStripMenuItem StopMenu;
-        private System.Windows.Forms.ToolStripSeparator toolStrip2;
+        private System.Windows.Forms.ToolStripSeparator ServiceMenuSeparator;
         private System.Windows.Forms.ToolStripMenuItem RunMenu;
         private System.Windows.Forms.ToolStripMenuItem RebootMenu;
         private System.Windows.Forms.ToolStripMenuItem OpenService;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripSeparator StartupMenuSeparator;
     }
 }
